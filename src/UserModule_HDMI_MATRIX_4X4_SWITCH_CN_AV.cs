@@ -443,8 +443,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                 if ( __SPLS_TMPVAR__SWITCHVAR__2__ == 6 ) 
                                     { 
                                     __context__.SourceCodeLine = 545;
-                                    // Video route command. INPUT_PORT carries the output index and
-                                    // OUTPUT_MODE carries the chosen source.
+                                    // Video route command: source INPUT_PORT shown on output OUTPUT_MODE.
                                     MakeString ( MYMYVOLUMECONTROL__cmd__ , "s in {0:d} av out {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                     __context__.SourceCodeLine = 546;
                                     DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
@@ -1075,7 +1074,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 __context__.SourceCodeLine = 824;
                 OUTPUT_INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 825;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 6 ), (ushort)( OUTPUT_INDEX ), (ushort)( HDMI_SIGNALSOURCE_SWITCH[ OUTPUT_INDEX ] .UshortValue )) ; 
+                MYSYSTEMSTATE (  __context__ , (ushort)( 6 ), (ushort)( HDMI_SIGNALSOURCE_SWITCH[ OUTPUT_INDEX ] .UshortValue ), (ushort)( OUTPUT_INDEX )) ; 
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
@@ -1994,9 +1993,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                         __context__.SourceCodeLine = 1376;
                         VOLUME_VALUE = (ushort) ( Functions.Atoi( Functions.Mid( RX_LINE , (int)( 1 ) , (int)( 2 ) ) ) ) ; 
                         __context__.SourceCodeLine = 1378;
-                        // The "mute on" and "mute off" tests look only in the removed prefix, not
-                        // in the rest of the line.
-                        if ( Functions.TestForTrue  ( Functions.FindNoCase( "mute on" , MUTE_STRING ) ) ) 
+                        if ( Functions.TestForTrue  ( Functions.FindNoCase( "mute on" , RX_LINE ) ) ) 
                             { 
                             __context__.SourceCodeLine = 1378;
                             FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER]  .Value = (ushort) ( 1 ) ; 
@@ -2004,7 +2001,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                         else 
                             {
                             __context__.SourceCodeLine = 1380;
-                            if ( Functions.TestForTrue  ( Functions.FindNoCase( "mute off" , MUTE_STRING ) ) ) 
+                            if ( Functions.TestForTrue  ( Functions.FindNoCase( "mute off" , RX_LINE ) ) ) 
                                 { 
                                 __context__.SourceCodeLine = 1380;
                                 FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER]  .Value = (ushort) ( 0 ) ; 
