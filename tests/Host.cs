@@ -8,6 +8,12 @@ sealed class Host
     public readonly UserModuleClass_HDMI_MATRIX_4X4_SWITCH_CN_AV Module = new("HDMI_MATRIX", "1", CrestronStringEncoding.eEncodingASCII);
     readonly List<string> sent = new();
 
+    public static readonly string[] StatusQueries =
+    {
+        "r status!\r", "r hdmi 0 arc!\r", "r hdmi 0 stream!\r",
+        "r hdbt 0 arc!\r", "r hdbt 0 stream!\r", "r coax_analog out 0 audio!\r",
+    };
+
     public Host()
     {
         Module.LogosSplusInitialize();
