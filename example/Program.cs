@@ -2,6 +2,7 @@
 // them to touch panels and a serial port. Outputs print as "d|a|s JOIN = VALUE"; each input line
 // "d JOIN 1|0", "a JOIN VALUE" or "s JOIN TEXT" drives one input. \r and \n stand for CR and LF.
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using Crestron.Logos.SplusObjects;
 using UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV;
@@ -34,7 +35,7 @@ while ((line = Console.ReadLine()) != null)
             default: throw new FormatException();
         }
     }
-    catch (Exception e) when (e is FormatException or IndexOutOfRangeException or System.Collections.Generic.KeyNotFoundException or OverflowException)
+    catch (Exception e) when (e is FormatException or IndexOutOfRangeException or KeyNotFoundException or OverflowException)
     {
         Console.Error.WriteLine($"not understood: {line}");
     }

@@ -15,7 +15,6 @@ namespace Crestron.Logos.SplusObjects
 
         // Keeps at most the variable's length, as SIMPL+ does on assignment.
         public void UpdateValue(string text) => Text = text.Length > MaxLength ? text.Substring(0, MaxLength) : text;
-        public void UpdateValue(CrestronString text) => UpdateValue(text.Text);
 
         public override string ToString() => Text;
     }
