@@ -956,8 +956,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
         }
         
         /// <summary>
-        /// Volume down works like volume up. The guard accepts every level, including 0, so the
-        /// press always reaches the stepping code.
+        /// Volume down works like volume up. At 0 a press sends nothing and starts no repeat.
         /// </summary>
         object COAXIAL_VOLUME_DOWN_OnPush_9 ( Object __EventInfo__ )
             
@@ -973,7 +972,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 __context__.SourceCodeLine = 791;
                 M_VOLUME_DOWM_NUMBER = (ushort) ( OUTPUT_INDEX ) ; 
                 __context__.SourceCodeLine = 792;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt ( FB_SLIDER_VOLUME_SET[ OUTPUT_INDEX ] .Value > 0 )) || Functions.TestForTrue( Functions.BoolToInt ( FB_SLIDER_VOLUME_SET[ OUTPUT_INDEX ] .Value == 0 ))) ))  ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FB_SLIDER_VOLUME_SET[ OUTPUT_INDEX ].Value > 0))  ) ) 
                     { 
                     __context__.SourceCodeLine = 794;
                     MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( OUTPUT_INDEX )) ; 
