@@ -377,8 +377,8 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
         /// </summary>
         private void MYSYSTEMSTATE ( SplusExecutionContext __context__, ushort TYPE , ushort INPUT_PORT , ushort OUTPUT_MODE ) 
             { 
-            CrestronString MYMYVOLUMECONTROL__cmd__;
-            MYMYVOLUMECONTROL__cmd__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, (int)( 255 ), this );
+            CrestronString MYSYSTEMSTATE__cmd__;
+            MYSYSTEMSTATE__cmd__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, (int)( 255 ), this );
             
             int __SPLS_TMPVAR__SWITCHVAR__2__;
             
@@ -392,9 +392,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                     // Sends the new POWER_FLAG value, which the push handler has already toggled.
                     // Power, beep and reboot end in CR LF, while the routing commands end in CR
                     // only.
-                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s power {0:d}!\u000D\u000A" , (short)POWER_FLAG) ; 
+                    MakeString ( MYSYSTEMSTATE__cmd__ , "s power {0:d}!\u000D\u000A" , (short)POWER_FLAG) ; 
                     __context__.SourceCodeLine = 514;
-                    DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                    DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                     __context__.SourceCodeLine = 515;
                     return ; 
                     } 
@@ -404,9 +404,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                     if ( __SPLS_TMPVAR__SWITCHVAR__2__ == 2 ) 
                         { 
                         __context__.SourceCodeLine = 519;
-                        MakeString ( MYMYVOLUMECONTROL__cmd__ , "s beep {0:d}!\u000D\u000A" , (short)BEEP_FLOG) ; 
+                        MakeString ( MYSYSTEMSTATE__cmd__ , "s beep {0:d}!\u000D\u000A" , (short)BEEP_FLOG) ; 
                         __context__.SourceCodeLine = 520;
-                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                        DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                         __context__.SourceCodeLine = 521;
                         return ; 
                         } 
@@ -444,9 +444,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                     { 
                                     __context__.SourceCodeLine = 545;
                                     // Video route command: source INPUT_PORT shown on output OUTPUT_MODE.
-                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s in {0:d} av out {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s in {0:d} av out {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                     __context__.SourceCodeLine = 546;
-                                    DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                    DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                     __context__.SourceCodeLine = 547;
                                     return ; 
                                     } 
@@ -456,9 +456,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                     if ( __SPLS_TMPVAR__SWITCHVAR__2__ == 7 ) 
                                         { 
                                         __context__.SourceCodeLine = 551;
-                                        MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdmi {0:d} scaler {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                        MakeString ( MYSYSTEMSTATE__cmd__ , "s hdmi {0:d} scaler {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                         __context__.SourceCodeLine = 552;
-                                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                        DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                         __context__.SourceCodeLine = 553;
                                         return ; 
                                         } 
@@ -473,17 +473,17 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt (OUTPUT_MODE == 1))  ) ) 
                                                 { 
                                                 __context__.SourceCodeLine = 558;
-                                                MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdmi {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                MakeString ( MYSYSTEMSTATE__cmd__ , "s hdmi {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                 } 
                                             
                                             else 
                                                 {
                                                 __context__.SourceCodeLine = 560;
-                                                MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdmi {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
+                                                MakeString ( MYSYSTEMSTATE__cmd__ , "s hdmi {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
                                                 }
                                             
                                             __context__.SourceCodeLine = 561;
-                                            DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                            DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                             __context__.SourceCodeLine = 562;
                                             return ; 
                                             } 
@@ -498,17 +498,17 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (OUTPUT_MODE == 1))  ) ) 
                                                     { 
                                                     __context__.SourceCodeLine = 567;
-                                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdmi {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s hdmi {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                     } 
                                                 
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 569;
-                                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdmi {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
+                                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s hdmi {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
                                                     }
                                                 
                                                 __context__.SourceCodeLine = 570;
-                                                DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                                DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                                 __context__.SourceCodeLine = 571;
                                                 return ; 
                                                 } 
@@ -520,9 +520,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                                     __context__.SourceCodeLine = 590;
                                                     // Audio source commands pass the panel value through
                                                     // unchanged.
-                                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s out {0:d} audio from {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s out {0:d} audio from {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                     __context__.SourceCodeLine = 591;
-                                                    DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                                    DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                                     __context__.SourceCodeLine = 592;
                                                     return ; 
                                                     } 
@@ -532,9 +532,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                                     if ( __SPLS_TMPVAR__SWITCHVAR__2__ == 13 ) 
                                                         { 
                                                         __context__.SourceCodeLine = 596;
-                                                        MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio from {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                        MakeString ( MYSYSTEMSTATE__cmd__ , "s coax_analog out {0:d} audio from {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                         __context__.SourceCodeLine = 597;
-                                                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                                        DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                                         __context__.SourceCodeLine = 598;
                                                         return ; 
                                                         } 
@@ -548,17 +548,17 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                                             if ( Functions.TestForTrue  ( ( Functions.BoolToInt (OUTPUT_MODE == 1))  ) ) 
                                                                 { 
                                                                 __context__.SourceCodeLine = 603;
-                                                                MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdbt {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                                MakeString ( MYSYSTEMSTATE__cmd__ , "s hdbt {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                                 } 
                                                             
                                                             else 
                                                                 {
                                                                 __context__.SourceCodeLine = 605;
-                                                                MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdbt {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
+                                                                MakeString ( MYSYSTEMSTATE__cmd__ , "s hdbt {0:d} arc {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
                                                                 }
                                                             
                                                             __context__.SourceCodeLine = 606;
-                                                            DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                                            DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                                             __context__.SourceCodeLine = 607;
                                                             return ; 
                                                             } 
@@ -573,17 +573,17 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                                                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (OUTPUT_MODE == 1))  ) ) 
                                                                     { 
                                                                     __context__.SourceCodeLine = 612;
-                                                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdbt {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s hdbt {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                                     } 
                                                                 
                                                                 else 
                                                                     {
                                                                     __context__.SourceCodeLine = 614;
-                                                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdbt {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
+                                                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s hdbt {0:d} stream {1:d}!\r" , (short)INPUT_PORT, (short)0) ; 
                                                                     }
                                                                 
                                                                 __context__.SourceCodeLine = 615;
-                                                                DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                                                DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                                                 __context__.SourceCodeLine = 616;
                                                                 return ; 
                                                                 } 
@@ -593,9 +593,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                                                 if ( __SPLS_TMPVAR__SWITCHVAR__2__ == 16 ) 
                                                                     { 
                                                                     __context__.SourceCodeLine = 620;
-                                                                    MakeString ( MYMYVOLUMECONTROL__cmd__ , "s hdbt {0:d} scaler {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                                                                    MakeString ( MYSYSTEMSTATE__cmd__ , "s hdbt {0:d} scaler {1:d}!\r" , (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
                                                                     __context__.SourceCodeLine = 621;
-                                                                    DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                                                                    DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                                                                     __context__.SourceCodeLine = 622;
                                                                     return ; 
                                                                     } 
