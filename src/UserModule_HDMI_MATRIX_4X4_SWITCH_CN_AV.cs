@@ -95,16 +95,16 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
         InOutArray<AnalogOutput> FB_HDBT_OUTPUT_STREAM;
         InOutArray<AnalogOutput> FB_HDBT_OUTPUT_SCALER;
         ushort POWER_FLAG = 0;
-        ushort BEEP_FLOG = 0;
+        ushort BEEP_FLAG = 0;
         ushort VOLUME_KEY_STATE = 0;
         ushort M_VOLUME_UP_NUMBER = 0;
-        ushort M_VOLUME_DOWM_NUMBER = 0;
+        ushort M_VOLUME_DOWN_NUMBER = 0;
         ushort MUTE_FLAG = 0;
-        ushort INPUTPROT_FB = 0;
+        ushort INPUTPORT_FB = 0;
         ushort OUTPUTPORT_FB = 0;
-        ushort [] INPUTCONNTECT;
-        ushort [] OUTPUTCONNTECT;
-        ushort [] HDBT_OUTPUTCONNTECT;
+        ushort [] INPUTCONNECT;
+        ushort [] OUTPUTCONNECT;
+        ushort [] HDBT_OUTPUTCONNECT;
         ushort [] SAVE_VOLUME_VALUE;
         private WaitFunction __SPLS_TMPVAR__WAITLABEL_0___Callback;
         private WaitFunction __SPLS_TMPVAR__WAITLABEL_1___Callback;
@@ -165,7 +165,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
             __context__.SourceCodeLine = 381;
             POWER_FLAG = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 382;
-            BEEP_FLOG = (ushort) ( 0 ) ; 
+            BEEP_FLAG = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 384;
             __FN__BEGIN__VALUE = (ushort) ( 1 ) ; 
             __FN__COUNT__VALUE = (ushort) ( 4 ) ; 
@@ -211,10 +211,10 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
             
         /// <summary>
         /// Steps or mutes the coaxial volume of one output (1 to 4) and sends the matching command.
-        /// VOLUME_FLOG 1 means up, 2 means down and 3 toggles mute; any other value sends nothing.
+        /// VOLUME_FLAG 1 means up, 2 means down and 3 toggles mute; any other value sends nothing.
         /// The level is kept between 0 and 30.
         /// </summary>
-        private void MYMYVOLUMECONTROL ( SplusExecutionContext __context__, ushort VOLUME_FLOG , ushort OUTPUT_NUMBER ) 
+        private void MYMYVOLUMECONTROL ( SplusExecutionContext __context__, ushort VOLUME_FLAG , ushort OUTPUT_NUMBER ) 
             { 
             CrestronString MYMYVOLUMECONTROL__cmd__;
             MYMYVOLUMECONTROL__cmd__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, (int)( 64 ), this );
@@ -222,7 +222,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
             int __SPLS_TMPVAR__SWITCHVAR__1__;
             
             __context__.SourceCodeLine = 421;
-            __SPLS_TMPVAR__SWITCHVAR__1__ = (int)( VOLUME_FLOG) ;
+            __SPLS_TMPVAR__SWITCHVAR__1__ = (int)( VOLUME_FLAG) ;
             
                 { 
                 if ( __SPLS_TMPVAR__SWITCHVAR__1__ == 1 ) 
@@ -404,7 +404,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                     if ( __SPLS_TMPVAR__SWITCHVAR__2__ == 2 ) 
                         { 
                         __context__.SourceCodeLine = 519;
-                        MakeString ( MYSYSTEMSTATE__cmd__ , "s beep {0:d}!\u000D\u000A" , (short)BEEP_FLOG) ; 
+                        MakeString ( MYSYSTEMSTATE__cmd__ , "s beep {0:d}!\u000D\u000A" , (short)BEEP_FLAG) ; 
                         __context__.SourceCodeLine = 520;
                         DATA_TX  .UpdateValue ( MYSYSTEMSTATE__cmd__  ) ; 
                         __context__.SourceCodeLine = 521;
@@ -635,7 +635,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
             }
             
         /// <summary>
-        /// Copies INPUTPROT_FB onto the video route feedback of output OUTPUTPORT_FB. Outputs
+        /// Copies INPUTPORT_FB onto the video route feedback of output OUTPUTPORT_FB. Outputs
         /// outside 1 to 4 are ignored.
         /// </summary>
         private void IN_SELECT_OUT_FEEDBACK (  SplusExecutionContext __context__ )
@@ -649,7 +649,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 if ( __SPLS_TMPVAR__SWITCHVAR__3__ == 1 ) 
                     { 
                     __context__.SourceCodeLine = 635;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 1]  .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 1]  .Value = (ushort) ( INPUTPORT_FB ) ; 
                     __context__.SourceCodeLine = 635;
                     }
                 
@@ -658,7 +658,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                     if ( __SPLS_TMPVAR__SWITCHVAR__3__ == 2 ) 
                         { 
                         __context__.SourceCodeLine = 637;
-                        FB_HDMI_SIGNALSOURCE_SWITCH [ 2]  .Value = (ushort) ( INPUTPROT_FB ) ; 
+                        FB_HDMI_SIGNALSOURCE_SWITCH [ 2]  .Value = (ushort) ( INPUTPORT_FB ) ; 
                         __context__.SourceCodeLine = 637;
                         }
                     
@@ -667,7 +667,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                         if ( __SPLS_TMPVAR__SWITCHVAR__3__ == 3 ) 
                             { 
                             __context__.SourceCodeLine = 639;
-                            FB_HDMI_SIGNALSOURCE_SWITCH [ 3]  .Value = (ushort) ( INPUTPROT_FB ) ; 
+                            FB_HDMI_SIGNALSOURCE_SWITCH [ 3]  .Value = (ushort) ( INPUTPORT_FB ) ; 
                             __context__.SourceCodeLine = 639;
                             }
                         
@@ -676,7 +676,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             if ( __SPLS_TMPVAR__SWITCHVAR__3__ == 4 ) 
                                 { 
                                 __context__.SourceCodeLine = 641;
-                                FB_HDMI_SIGNALSOURCE_SWITCH [ 4]  .Value = (ushort) ( INPUTPROT_FB ) ; 
+                                FB_HDMI_SIGNALSOURCE_SWITCH [ 4]  .Value = (ushort) ( INPUTPORT_FB ) ; 
                                 __context__.SourceCodeLine = 641;
                                 }
                             
@@ -809,16 +809,16 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 
                 __context__.SourceCodeLine = 723;
-                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (BEEP_FLOG == 0))  ) ) 
+                if ( Functions.TestForTrue  ( ( Functions.BoolToInt (BEEP_FLAG == 0))  ) ) 
                     { 
                     __context__.SourceCodeLine = 725;
-                    BEEP_FLOG = (ushort) ( 1 ) ; 
+                    BEEP_FLAG = (ushort) ( 1 ) ; 
                     } 
                 
                 else 
                     { 
                     __context__.SourceCodeLine = 729;
-                    BEEP_FLOG = (ushort) ( 0 ) ; 
+                    BEEP_FLAG = (ushort) ( 0 ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 731;
@@ -970,7 +970,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 __context__.SourceCodeLine = 790;
                 OUTPUT_INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 791;
-                M_VOLUME_DOWM_NUMBER = (ushort) ( OUTPUT_INDEX ) ; 
+                M_VOLUME_DOWN_NUMBER = (ushort) ( OUTPUT_INDEX ) ; 
                 __context__.SourceCodeLine = 792;
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FB_SLIDER_VOLUME_SET[ OUTPUT_INDEX ].Value > 0))  ) ) 
                     { 
@@ -1002,7 +1002,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 do 
                     { 
                     __context__.SourceCodeLine = 800;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( M_VOLUME_DOWM_NUMBER )) ; 
+                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( M_VOLUME_DOWN_NUMBER )) ; 
                     __context__.SourceCodeLine = 801;
                     Functions.Delay (  (int) ( 20 ) ) ; 
                     } 
@@ -1383,9 +1383,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             if ( Functions.TestForTrue  ( Functions.FindNoCase( "beep on" , RX_LINE ) ) ) 
                                 { 
                                 __context__.SourceCodeLine = 979;
-                                // BEEP_FLOG follows the device for the same reason POWER_FLAG
+                                // BEEP_FLAG follows the device for the same reason POWER_FLAG
                                 // does.
-                                BEEP_FLOG = (ushort) ( 1 ) ; 
+                                BEEP_FLAG = (ushort) ( 1 ) ; 
                                 __context__.SourceCodeLine = 980;
                                 FB_SYSTEM_BEEP  .Value = (ushort) ( 1 ) ; 
                                 } 
@@ -1395,7 +1395,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                 if ( Functions.TestForTrue  ( Functions.FindNoCase( "beep off" , RX_LINE ) ) ) 
                                     { 
                                     __context__.SourceCodeLine = 984;
-                                    BEEP_FLOG = (ushort) ( 0 ) ; 
+                                    BEEP_FLAG = (ushort) ( 0 ) ; 
                                     __context__.SourceCodeLine = 985;
                                     FB_SYSTEM_BEEP  .Value = (ushort) ( 0 ) ; 
                                     } 
@@ -1429,7 +1429,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                         // sized 5 leave index 0 unused.
                                         FB_HDMI_INPUT_STATE [ PORT_NUMBER]  .Value = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 1005;
-                                        INPUTCONNTECT [ PORT_NUMBER] = (ushort) ( 1 ) ; 
+                                        INPUTCONNECT [ PORT_NUMBER] = (ushort) ( 1 ) ; 
                                         } 
                                     else 
                                         {
@@ -1439,7 +1439,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                             __context__.SourceCodeLine = 1009;
                                             FB_HDMI_INPUT_STATE [ PORT_NUMBER]  .Value = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 1010;
-                                            INPUTCONNTECT [ PORT_NUMBER] = (ushort) ( 0 ) ; 
+                                            INPUTCONNECT [ PORT_NUMBER] = (ushort) ( 0 ) ; 
                                             } 
                                         }
                                     } 
@@ -1459,7 +1459,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                         __context__.SourceCodeLine = 1025;
                                         FB_HDMI_OUTPUT_STATE [ OUTPUT_NUMBER]  .Value = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 1026;
-                                        OUTPUTCONNTECT [ OUTPUT_NUMBER] = (ushort) ( 1 ) ; 
+                                        OUTPUTCONNECT [ OUTPUT_NUMBER] = (ushort) ( 1 ) ; 
                                         } 
                                     else 
                                         {
@@ -1469,7 +1469,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                             __context__.SourceCodeLine = 1030;
                                             FB_HDMI_OUTPUT_STATE [ OUTPUT_NUMBER]  .Value = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 1031;
-                                            OUTPUTCONNTECT [ OUTPUT_NUMBER] = (ushort) ( 0 ) ; 
+                                            OUTPUTCONNECT [ OUTPUT_NUMBER] = (ushort) ( 0 ) ; 
                                             } 
                                         }
                                     } 
@@ -1488,7 +1488,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                         __context__.SourceCodeLine = 1045;
                                         FB_HDBT_OUTPUT_STATE [ OUTPUT_NUMBER]  .Value = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 1046;
-                                        HDBT_OUTPUTCONNTECT [ OUTPUT_NUMBER] = (ushort) ( 1 ) ; 
+                                        HDBT_OUTPUTCONNECT [ OUTPUT_NUMBER] = (ushort) ( 1 ) ; 
                                         } 
                                     else 
                                         {
@@ -1498,7 +1498,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                             __context__.SourceCodeLine = 1050;
                                             FB_HDBT_OUTPUT_STATE [ OUTPUT_NUMBER]  .Value = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 1051;
-                                            HDBT_OUTPUTCONNTECT [ OUTPUT_NUMBER] = (ushort) ( 0 ) ; 
+                                            HDBT_OUTPUTCONNECT [ OUTPUT_NUMBER] = (ushort) ( 0 ) ; 
                                             } 
                                         }
                                     } 
@@ -1516,7 +1516,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                     __context__.SourceCodeLine = 1063;
                                     TEMP_STRING  .UpdateValue ( Functions.Right ( RX_LINE ,  (int) ( 14 ) )  ) ; 
                                     __context__.SourceCodeLine = 1064;
-                                    INPUTPROT_FB = (ushort) ( Functions.Atoi( Functions.Left( TEMP_STRING , (int)( 1 ) ) ) ) ; 
+                                    INPUTPORT_FB = (ushort) ( Functions.Atoi( Functions.Left( TEMP_STRING , (int)( 1 ) ) ) ) ; 
                                     __context__.SourceCodeLine = 1066;
                                     TEMP_STRING  .UpdateValue ( Functions.Right ( RX_LINE ,  (int) ( 2 ) )  ) ; 
                                     __context__.SourceCodeLine = 1067;
@@ -1524,7 +1524,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                     __context__.SourceCodeLine = 1076;
                                     // Only inputs 1 to 4 update the feedback. Any other parsed
                                     // input, including 0 when no digit was found, is ignored.
-                                    switch ( (int)INPUTPROT_FB )
+                                    switch ( (int)INPUTPORT_FB )
                                         {
                                         case 1:
                                             __context__.SourceCodeLine = 1078;
@@ -2107,9 +2107,9 @@ public override void LogosSplusInitialize()
     _SplusNVRAM = new SplusNVRAM( this );
     // These arrays are sized 5 so that ports and outputs 1 to 4 index them directly, leaving index
     // 0 unused.
-    INPUTCONNTECT  = new ushort[ 5 ];
-    OUTPUTCONNTECT  = new ushort[ 5 ];
-    HDBT_OUTPUTCONNTECT  = new ushort[ 5 ];
+    INPUTCONNECT  = new ushort[ 5 ];
+    OUTPUTCONNECT  = new ushort[ 5 ];
+    HDBT_OUTPUTCONNECT  = new ushort[ 5 ];
     SAVE_VOLUME_VALUE  = new ushort[ 5 ];
     
     SAVE_PRESET = new DigitalInput( SAVE_PRESET__DigitalInput__, this );
