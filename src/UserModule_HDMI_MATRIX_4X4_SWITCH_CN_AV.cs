@@ -214,10 +214,10 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
         /// VOLUME_FLAG 1 means up, 2 means down and 3 toggles mute; any other value sends nothing.
         /// The level is kept between 0 and 30.
         /// </summary>
-        private void MYMYVOLUMECONTROL ( SplusExecutionContext __context__, ushort VOLUME_FLAG , ushort OUTPUT_NUMBER ) 
+        private void MYVOLUMECONTROL ( SplusExecutionContext __context__, ushort VOLUME_FLAG , ushort OUTPUT_NUMBER ) 
             { 
-            CrestronString MYMYVOLUMECONTROL__cmd__;
-            MYMYVOLUMECONTROL__cmd__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, (int)( 64 ), this );
+            CrestronString MYVOLUMECONTROL__cmd__;
+            MYVOLUMECONTROL__cmd__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, (int)( 64 ), this );
             
             int __SPLS_TMPVAR__SWITCHVAR__1__;
             
@@ -238,9 +238,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                         __context__.SourceCodeLine = 428;
                         FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER]  .Value = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 429;
-                        MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio mute 0!\r" , (short)OUTPUT_NUMBER) ; 
+                        MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio mute 0!\r" , (short)OUTPUT_NUMBER) ; 
                         __context__.SourceCodeLine = 430;
-                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                        DATA_TX  .UpdateValue ( MYVOLUMECONTROL__cmd__  ) ; 
                         __context__.SourceCodeLine = 432;
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value <= 29))  ) ) 
                             { 
@@ -249,7 +249,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             // example, if 12 was saved before muting, up sets 12.
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( (SAVE_VOLUME_VALUE[ OUTPUT_NUMBER ] - 1 + 1) ) ; 
                             __context__.SourceCodeLine = 435;
-                            MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
+                            MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
                             } 
                         
                         else 
@@ -258,11 +258,11 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             // At 30 or above the level is pinned at 30 and 30 is sent again.
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( 30 ) ; 
                             __context__.SourceCodeLine = 440;
-                            MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol 30!\r" , (short)OUTPUT_NUMBER) ; 
+                            MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol 30!\r" , (short)OUTPUT_NUMBER) ; 
                             }
                         
                         __context__.SourceCodeLine = 442;
-                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                        DATA_TX  .UpdateValue ( MYVOLUMECONTROL__cmd__  ) ; 
                         } 
                     
                     else 
@@ -275,7 +275,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             __context__.SourceCodeLine = 448;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value + 1) ) ; 
                             __context__.SourceCodeLine = 449;
-                            MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
+                            MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
                             } 
                         
                         else 
@@ -283,11 +283,11 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             __context__.SourceCodeLine = 453;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( 30 ) ; 
                             __context__.SourceCodeLine = 454;
-                            MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol 30!\r" , (short)OUTPUT_NUMBER) ; 
+                            MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol 30!\r" , (short)OUTPUT_NUMBER) ; 
                             } 
                         
                         __context__.SourceCodeLine = 456;
-                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                        DATA_TX  .UpdateValue ( MYVOLUMECONTROL__cmd__  ) ; 
                         }
                     
                     __context__.SourceCodeLine = 458;
@@ -305,11 +305,11 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                             __context__.SourceCodeLine = 465;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value - 1) ) ; 
                             __context__.SourceCodeLine = 466;
-                            MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
+                            MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
                             } 
                         
                         __context__.SourceCodeLine = 468;
-                        DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                        DATA_TX  .UpdateValue ( MYVOLUMECONTROL__cmd__  ) ; 
                         __context__.SourceCodeLine = 469;
                         } 
                     
@@ -327,7 +327,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                 __context__.SourceCodeLine = 477;
                                 FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER]  .Value = (ushort) ( 1 ) ; 
                                 __context__.SourceCodeLine = 478;
-                                MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio mute 1!\r" , (short)OUTPUT_NUMBER) ; 
+                                MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio mute 1!\r" , (short)OUTPUT_NUMBER) ; 
                                 } 
                             
                             else 
@@ -340,11 +340,11 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                                 // Unmuting restores the level last reported by the device.
                                 FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( SAVE_VOLUME_VALUE[ OUTPUT_NUMBER ] ) ; 
                                 __context__.SourceCodeLine = 485;
-                                MakeString ( MYMYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio mute 0!\r" , (short)OUTPUT_NUMBER) ; 
+                                MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio mute 0!\r" , (short)OUTPUT_NUMBER) ; 
                                 } 
                             
                             __context__.SourceCodeLine = 487;
-                            DATA_TX  .UpdateValue ( MYMYVOLUMECONTROL__cmd__  ) ; 
+                            DATA_TX  .UpdateValue ( MYVOLUMECONTROL__cmd__  ) ; 
                             __context__.SourceCodeLine = 488;
                             } 
                         
@@ -892,7 +892,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FB_SLIDER_VOLUME_SET[ OUTPUT_INDEX ].Value < 30))  ) ) 
                     { 
                     __context__.SourceCodeLine = 764;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 1 ), (ushort)( OUTPUT_INDEX )) ; 
+                    MYVOLUMECONTROL (  __context__ , (ushort)( 1 ), (ushort)( OUTPUT_INDEX )) ; 
                     __context__.SourceCodeLine = 765;
                     VOLUME_KEY_STATE = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 766;
@@ -923,7 +923,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 do 
                     { 
                     __context__.SourceCodeLine = 770;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 1 ), (ushort)( M_VOLUME_UP_NUMBER )) ; 
+                    MYVOLUMECONTROL (  __context__ , (ushort)( 1 ), (ushort)( M_VOLUME_UP_NUMBER )) ; 
                     __context__.SourceCodeLine = 771;
                     Functions.Delay (  (int) ( 20 ) ) ; 
                     } 
@@ -946,7 +946,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 __context__.SourceCodeLine = 780;
                 OUTPUT_INDEX = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArg__ ) ) ; 
                 __context__.SourceCodeLine = 781;
-                MYMYVOLUMECONTROL (  __context__ , (ushort)( 3 ), (ushort)( OUTPUT_INDEX )) ; 
+                MYVOLUMECONTROL (  __context__ , (ushort)( 3 ), (ushort)( OUTPUT_INDEX )) ; 
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
@@ -975,7 +975,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FB_SLIDER_VOLUME_SET[ OUTPUT_INDEX ].Value > 0))  ) ) 
                     { 
                     __context__.SourceCodeLine = 794;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( OUTPUT_INDEX )) ; 
+                    MYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( OUTPUT_INDEX )) ; 
                     __context__.SourceCodeLine = 795;
                     VOLUME_KEY_STATE = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 796;
@@ -1002,7 +1002,7 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                 do 
                     { 
                     __context__.SourceCodeLine = 800;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( M_VOLUME_DOWN_NUMBER )) ; 
+                    MYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( M_VOLUME_DOWN_NUMBER )) ; 
                     __context__.SourceCodeLine = 801;
                     Functions.Delay (  (int) ( 20 ) ) ; 
                     } 
