@@ -245,9 +245,9 @@ namespace UserModule_HDMI_MATRIX_4X4_SWITCH_CN_AV
                         if ( Functions.TestForTrue  ( ( Functions.BoolToInt (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value <= 29))  ) ) 
                             { 
                             __context__.SourceCodeLine = 434;
-                            // The "- 1 + 1" cancels out, so this is just the saved level. For
-                            // example, if 12 was saved before muting, up sets 12.
-                            FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( (SAVE_VOLUME_VALUE[ OUTPUT_NUMBER ] - 1 + 1) ) ; 
+                            // Restores the saved level. For example, if 12 was saved before
+                            // muting, up sets 12.
+                            FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER]  .Value = (ushort) ( SAVE_VOLUME_VALUE[ OUTPUT_NUMBER ] ) ; 
                             __context__.SourceCodeLine = 435;
                             MakeString ( MYVOLUMECONTROL__cmd__ , "s coax_analog out {0:d} audio vol {1:d}!\r" , (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER].Value) ; 
                             } 
